@@ -82,7 +82,7 @@ namespace FirstWpfApp
 
     private void ClickButtonEq(object sender, RoutedEventArgs a)
     {
-        // The exact input 228 shows a fixed message instead of a result. Both branches clear Out,
+        // The exact input 228 shows a fixed message instead of a result. Every branch clears Out,
         // so the next key starts a new expression.
         if (Out == "228")
         {
@@ -94,7 +94,19 @@ namespace FirstWpfApp
             DataTable dt = new DataTable();
             // DataTable.Compute evaluates the text as an arithmetic expression, and the empty
             // filter places no restriction on rows.
-            double v = Convert.ToDouble(dt.Compute(Out, string.Empty));
+            double v;
+            try
+            {
+                v = Convert.ToDouble(dt.Compute(Out, string.Empty));
+            }
+            // An empty or unfinished expression, or a product too large for Int64, has no value:
+            // the box shows Error and the next key starts a new expression.
+            catch (Exception e) when (e is InvalidExpressionException || e is InvalidCastException || e is OverflowException)
+            {
+                Out = "";
+                OutTextBox.Text = "Error";
+                return;
+            }
             // Out is cleared only after Compute returns, so the shown result never becomes part of
             // the next expression.
             Out = "";
